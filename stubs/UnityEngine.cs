@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only the members that src/ and example/ call.
+// A plain stand-in for the Unity engine: only members that src/ and example/ call.
 using System;
 using V = System.Numerics.Vector3;
 using Q = System.Numerics.Quaternion;
