@@ -23,8 +23,8 @@ public class SpringBehaviour : MonoBehaviour
             // The box keeps moving during the delay until it is snapped to the pad below.
             yield return new WaitForSeconds(DelayTimeSeconds);
             Launcher.animation.Play(AnimName);
-            Component someScript = GetComponent("SoundManager");
-            UnityRuntimeServices.Invoke(someScript, "PlaySound", new object[] { "Boink"}, typeof(MonoBehaviour));
+            Component soundManager = GetComponent("SoundManager");
+            UnityRuntimeServices.Invoke(soundManager, "PlaySound", new object[] { "Boink"}, typeof(MonoBehaviour));
             // This replaces any existing constraints.
             if (XConstraint) other.gameObject.rigidbody.constraints = RigidbodyConstraints.FreezePositionX;
             other.gameObject.transform.position = this.transform.position;
